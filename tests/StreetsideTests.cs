@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Maps.Core;
+using Microsoft.Maps.MapControl;
 using Xunit;
 
 public class StreetsideTests
@@ -12,5 +13,14 @@ public class StreetsideTests
         Assert.Equal("x", Assert.Throws<ArgumentException>(delegate { new MapVector3D(double.NaN, 0, 0); }).ParamName);
         Assert.Equal("y", Assert.Throws<ArgumentException>(delegate { new MapVector3D(0, double.PositiveInfinity, 0); }).ParamName);
         Assert.Equal("z", Assert.Throws<ArgumentException>(delegate { new MapVector3D(0, 0, double.NegativeInfinity); }).ParamName);
+    }
+
+    [Fact]
+    public void NearestStreetsideLocationIsTheLocationAskedFor()
+    {
+        StreetsideLocation nearest = null;
+        new MapStreetside().GetNearestStreetsideLocation(new Location(47.6204, -122.3491), delegate(GetNearestStreetsideLocationCompleted e) { nearest = e.Result; });
+        Assert.Equal(47.6204, nearest.Latitude);
+        Assert.Equal(-122.3491, nearest.Longitude);
     }
 }
