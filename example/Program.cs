@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Threading;
 using Microsoft.Maps.Core;
 using Microsoft.Maps.MapControl;
 
@@ -16,6 +17,7 @@ static class Program
         double pitch = double.Parse(args[3], CultureInfo.InvariantCulture);
 
         StreetsideContract streetside = new MapStreetside();
+        ManualResetEvent shown = new ManualResetEvent(false);
         streetside.Camera.Changed += delegate
         {
             MapVector3D lookAt = streetside.Camera.LookAt;
@@ -29,8 +31,10 @@ static class Program
                 streetside.ActivateStreetside(nearest.Result, true, heading, delegate
                 {
                     streetside.SetCameraOrientation(streetside.Camera.Zoom, heading, pitch, true);
+                    shown.Set();
                 });
             });
+            shown.WaitOne();
         }
         catch (ArgumentException e)
         {
